@@ -14,6 +14,8 @@ namespace SUPPLATELib {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
     public interface _DSupPlate {
         
+        [DispId(1)]
+        int DisplayIndex { get; set; }
         /// <summary>
         /// PreserveSig means a failing HRESULT is not turned into an exception. Check the int
         /// results where they exist, because a failed call can otherwise go unnoticed.
@@ -220,6 +222,20 @@ namespace SUPPLATELib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         void AboutBox();
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("4CAC05DD-6E8F-485F-87EF-228EF8278612")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SupPlateClass))]
+    public interface SupPlate : _DSupPlate, _DSupPlateEvents_Event {
+    }
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DSupPlateEvents), typeof(_DSupPlateEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _DSupPlateEvents_Event {
+        event _DSupPlateEvents_ImageSizeInfoEventHandler ImageSizeInfo;
+        event _DSupPlateEvents_DetectInfoEventHandler DetectInfo;
+        event _DSupPlateEvents_AfterRecogPlateEventEventHandler AfterRecogPlateEvent;
     }
     
     /// <summary>

@@ -16,6 +16,17 @@ namespace SUPPLATELib
     [ComSourceInterfaces("SUPPLATELib._DSupPlateEvents\0\0")]
     public class SupPlateClass : _DSupPlate, SupPlate, _DSupPlateEvents_Event
     {
+        [DispId(1)]
+        public virtual extern int DisplayIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+        public virtual extern event _DSupPlateEvents_ImageSizeInfoEventHandler ImageSizeInfo;
+        public virtual extern event _DSupPlateEvents_DetectInfoEventHandler DetectInfo;
+        public virtual extern event _DSupPlateEvents_AfterRecogPlateEventEventHandler AfterRecogPlateEvent;
         /// <summary>
         /// The DispId values are the dispatch member numbers the component expects. Renumbering or
         /// reusing one routes a call to a different member.
