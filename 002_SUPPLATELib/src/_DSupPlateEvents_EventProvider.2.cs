@@ -27,6 +27,7 @@ namespace SUPPLATELib {
         /// Unadvises every sink still held and releases the connection point, under the same lock
         /// as add and remove.
         /// </summary>
+#pragma warning disable CS0465 // the teardown that Dispose calls by this name, not a destructor
         public void Finalize() {
             System.Threading.Monitor.Enter(this);
             try {
@@ -43,5 +44,6 @@ namespace SUPPLATELib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+#pragma warning restore CS0465
     }
 }
