@@ -667,27 +667,30 @@ namespace AxSUPPLATELib
         /// </summary>
         internal void RaiseOnAfterRecogPlateEvent(object sender, _DSupPlateEvents_AfterRecogPlateEventEvent e)
         {
-            // The delegate field is read twice with no local copy. An unsubscribe on another
-            // thread between the check and the call could leave it null.
-            if (this.AfterRecogPlateEventEvent != null)
+            // The delegate field is read once into a local, so an unsubscribe on another thread
+            // cannot leave it null between the check and the call. The same applies below.
+            _DSupPlateEvents_AfterRecogPlateEventEventHandler handler = this.AfterRecogPlateEventEvent;
+            if (handler != null)
             {
-                this.AfterRecogPlateEventEvent(sender, e);
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnDetectInfo(object sender, _DSupPlateEvents_DetectInfoEvent e)
         {
-            if (this.DetectInfoEvent != null)
+            _DSupPlateEvents_DetectInfoEventHandler handler = this.DetectInfoEvent;
+            if (handler != null)
             {
-                this.DetectInfoEvent(sender, e);
+                handler(sender, e);
             }
         }
 
         internal void RaiseOnImageSizeInfo(object sender, _DSupPlateEvents_ImageSizeInfoEvent e)
         {
-            if (this.ImageSizeInfoEvent != null)
+            _DSupPlateEvents_ImageSizeInfoEventHandler handler = this.ImageSizeInfoEvent;
+            if (handler != null)
             {
-                this.ImageSizeInfoEvent(sender, e);
+                handler(sender, e);
             }
         }
     }
