@@ -93,7 +93,7 @@ namespace AxSUPPLATELib
         {
             try
             {
-                this.ocx = (SUPPLATELib._DSupPlate)(this.GetOcx());
+                this.ocx = (SUPPLATELib._DSupPlate)this.GetOcx();
             }
             catch (Exception)
             {
@@ -176,8 +176,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetPlateColorNumber", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetPlateColorNumber(nPlateIndex);
-            return num;
+            return this.ocx.GetPlateColorNumber(nPlateIndex);
         }
 
         public virtual string GetPlateColorString(int nPlateIndex, int nLanguageType)
@@ -186,8 +185,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetPlateColorString", ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetPlateColorString(nPlateIndex, nLanguageType);
-            return str;
+            return this.ocx.GetPlateColorString(nPlateIndex, nLanguageType);
         }
 
         /// <summary>
@@ -200,8 +198,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetPlateRect", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetPlateRect(nPlateIndex, ref nPlateLeft, ref nPlateRight, ref nPlateTop, ref nPlateBottom);
-            return num;
+            return this.ocx.GetPlateRect(nPlateIndex, ref nPlateLeft, ref nPlateRight, ref nPlateTop, ref nPlateBottom);
         }
 
         public virtual string GetPlateNumber(int nPlateIndex)
@@ -210,8 +207,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetPlateNumber", ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetPlateNumber(nPlateIndex);
-            return str;
+            return this.ocx.GetPlateNumber(nPlateIndex);
         }
 
         /// <summary>
@@ -225,8 +221,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetRecogImgBuf", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetRecogImgBuf(strPicFile, ref lpImgBuf);
-            return num;
+            return this.ocx.GetRecogImgBuf(strPicFile, ref lpImgBuf);
         }
 
         public virtual int GetRecogImgWH(string strPicFile, ref int nImageW, ref int nImageH)
@@ -235,8 +230,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetRecogImgWH", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetRecogImgWH(strPicFile, ref nImageW, ref nImageH);
-            return num;
+            return this.ocx.GetRecogImgWH(strPicFile, ref nImageW, ref nImageH);
         }
 
         /// <summary>
@@ -249,8 +243,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetPlateImage", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetPlateImage(nPlateInndex, ref lpPlateImageBuf, nPlateImgW, nPlateImgH);
-            return num;
+            return this.ocx.GetPlateImage(nPlateInndex, ref lpPlateImageBuf, nPlateImgW, nPlateImgH);
         }
 
         public virtual int GetFarImage(int nFarImgIndex, ref int lpFarImg)
@@ -259,8 +252,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetFarImage", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetFarImage(nFarImgIndex, ref lpFarImg);
-            return num;
+            return this.ocx.GetFarImage(nFarImgIndex, ref lpFarImg);
         }
 
         public virtual int GetNearImage(ref int lpNearImg)
@@ -269,8 +261,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetNearImage", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetNearImage(ref lpNearImg);
-            return num;
+            return this.ocx.GetNearImage(ref lpNearImg);
         }
 
         public virtual int GetAreaRecogNum()
@@ -279,8 +270,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetAreaRecogNum", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetAreaRecogNum();
-            return num;
+            return this.ocx.GetAreaRecogNum();
         }
 
         /// <summary>
@@ -293,8 +283,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetDetectFlux", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetDetectFlux(lDirIndex, lRoadIndex);
-            return num;
+            return this.ocx.GetDetectFlux(lDirIndex, lRoadIndex);
         }
 
         public virtual int GetDirNum()
@@ -303,8 +292,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetDirNum", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetDirNum();
-            return num;
+            return this.ocx.GetDirNum();
         }
 
         public virtual int GetDirRoadNum(int lDirIndex)
@@ -313,8 +301,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetDirRoadNum", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetDirRoadNum(lDirIndex);
-            return num;
+            return this.ocx.GetDirRoadNum(lDirIndex);
         }
 
         public virtual string GetModulPath()
@@ -323,8 +310,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetModulPath", ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetModulPath();
-            return str;
+            return this.ocx.GetModulPath();
         }
 
         public virtual int GetPeccancyCount(int lDirIndex, int lRoadIndex)
@@ -333,8 +319,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetPeccancyCount", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetPeccancyCount(lDirIndex, lRoadIndex);
-            return num;
+            return this.ocx.GetPeccancyCount(lDirIndex, lRoadIndex);
         }
 
         public virtual float GetSpeed(int lDirIndex, int lRoadIndex)
@@ -343,9 +328,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetSpeed", ActiveXInvokeKind.MethodInvoke);
             }
-            // The control's value is narrowed to float, so precision beyond float is lost here.
-            float num = (float)this.ocx.GetSpeed(lDirIndex, lRoadIndex);
-            return num;
+            return this.ocx.GetSpeed(lDirIndex, lRoadIndex);
         }
 
         /// <summary>
@@ -358,8 +341,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetDirRoadID", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetDirRoadID(nDirIndex, ref lDirID, nRoadIndex, ref lRoadID);
-            return num;
+            return this.ocx.GetDirRoadID(nDirIndex, ref lDirID, nRoadIndex, ref lRoadID);
         }
 
         public virtual void KinescopeDetectCar(string strKinescope)
@@ -381,8 +363,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("PutAreaRecogBuf", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PutAreaRecogBuf(ref lpImageBuf, nImageW, nImageH);
-            return num;
+            return this.ocx.PutAreaRecogBuf(ref lpImageBuf, nImageW, nImageH);
         }
 
         public virtual int PutAreaRecogPic(string strPicFile)
@@ -391,8 +372,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("PutAreaRecogPic", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PutAreaRecogPic(strPicFile);
-            return num;
+            return this.ocx.PutAreaRecogPic(strPicFile);
         }
 
         public virtual void RecogniseBuf(ref int lpImageBuf, int nImgWidth, int nImgHeight)
@@ -455,8 +435,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("SaveImageFile", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.SaveImageFile(strSavePicFile, ref lpSaveImageBuf, nSaveImgW, nSaveImgH);
-            return num;
+            return this.ocx.SaveImageFile(strSavePicFile, ref lpSaveImageBuf, nSaveImgW, nSaveImgH);
         }
 
         public virtual void OnOcrDBManage()
@@ -537,8 +516,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("GetRoadLightStat", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetRoadLightStat(nDirIndex, nRoadIndex);
-            return num;
+            return this.ocx.GetRoadLightStat(nDirIndex, nRoadIndex);
         }
 
         /// <summary>
@@ -559,8 +537,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("SetKinescopeStat", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.SetKinescopeStat(nOrder);
-            return num;
+            return this.ocx.SetKinescopeStat(nOrder);
         }
 
         public virtual int SetVideoDetectMode(int nDetectMode)
@@ -569,8 +546,7 @@ namespace AxSUPPLATELib
             {
                 throw new InvalidActiveXStateException("SetVideoDetectMode", ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.SetVideoDetectMode(nDetectMode);
-            return num;
+            return this.ocx.SetVideoDetectMode(nDetectMode);
         }
 
         public virtual void SetVideoDetectParam()
@@ -604,8 +580,7 @@ namespace AxSUPPLATELib
                 {
                     throw new InvalidActiveXStateException("DisplayIndex", ActiveXInvokeKind.PropertyGet);
                 }
-                int displayIndex = this.ocx.DisplayIndex;
-                return displayIndex;
+                return this.ocx.DisplayIndex;
             }
             set
             {

@@ -21,18 +21,15 @@ namespace AxSUPPLATELib {
         /// Parent is passed as sender, so form handlers see the hosting wrapper, not this sink.
         /// </summary>
         public virtual void ImageSizeInfo(object imageSize) {
-            _DSupPlateEvents_ImageSizeInfoEvent e = new _DSupPlateEvents_ImageSizeInfoEvent(imageSize);
-            this.parent.RaiseOnImageSizeInfo(parent, e);
+            this.parent.RaiseOnImageSizeInfo(this.parent, new _DSupPlateEvents_ImageSizeInfoEvent(imageSize));
         }
         
         public virtual void DetectInfo(object detectInfo) {
-            _DSupPlateEvents_DetectInfoEvent e = new _DSupPlateEvents_DetectInfoEvent(detectInfo);
-            this.parent.RaiseOnDetectInfo(parent, e);
+            this.parent.RaiseOnDetectInfo(this.parent, new _DSupPlateEvents_DetectInfoEvent(detectInfo));
         }
         
         public virtual void AfterRecogPlateEvent(int nGetPlateCount) {
-            _DSupPlateEvents_AfterRecogPlateEventEvent e = new _DSupPlateEvents_AfterRecogPlateEventEvent(nGetPlateCount);
-            this.parent.RaiseOnAfterRecogPlateEvent(parent, e);
+            this.parent.RaiseOnAfterRecogPlateEvent(this.parent, new _DSupPlateEvents_AfterRecogPlateEventEvent(nGetPlateCount));
         }
     }
 }
