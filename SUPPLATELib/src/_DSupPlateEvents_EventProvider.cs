@@ -20,28 +20,10 @@ namespace SUPPLATELib {
         
         // This method initializes an internal array of event sink helpers.
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint;
-            System.Guid tmpEventGuid = new System.Guid(new byte[] {
-                        208,
-                        99,
-                        225,
-                        74,
-                        110,
-                        182,
-                        185,
-                        69,
-                        164,
-                        74,
-                        106,
-                        140,
-                        99,
-                        74,
-                        102,
-                        194});
+            System.Guid tmpEventGuid = typeof(_DSupPlateEvents).GUID;
             // The GUID names the _DSupPlateEvents source interface. All three events are served by
             // this one connection point.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpEventGuid, out tmpConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmpEventGuid, out m_ConnectionPoint);
             // Init runs only when m_ConnectionPoint is null, so replacing the list here never
             // drops live sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -57,7 +39,7 @@ namespace SUPPLATELib {
             try {
                 // A null connection point means no sink is attached, either before the first add
                 // or after the last remove released it.
-                if ((this.m_ConnectionPoint == null)) {
+                if (this.m_ConnectionPoint == null) {
                     this.Init();
                 }
                 _DSupPlateEvents_SinkHelper tmpSinkHelper = new _DSupPlateEvents_SinkHelper();
@@ -83,21 +65,16 @@ namespace SUPPLATELib {
             try {
                 // A null list means there are no listeners yet, or the last one has left. Removing
                 // in that state, or removing a handler that was never added, does nothing.
-                if ((this.m_aEventSinkHelpers != null)) {
-                    System.Int32 tmpIndex;
-                    System.Int32 tmpEventSinkCount;
-                    tmpEventSinkCount = m_aEventSinkHelpers.Count;
-                    tmpIndex = 0;
-                    for (; (tmpIndex < tmpEventSinkCount); tmpIndex = (tmpIndex + 1)) {
-                        _DSupPlateEvents_SinkHelper tmpSinkHelper = ((_DSupPlateEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        System.Delegate tmpCurrentDelegate = ((System.Delegate)(tmpSinkHelper.m_ImageSizeInfoDelegate));
+                if (this.m_aEventSinkHelpers != null) {
+                    int tmpEventSinkCount = m_aEventSinkHelpers.Count;
+                    for (int tmpIndex = 0; tmpIndex < tmpEventSinkCount; tmpIndex++) {
+                        _DSupPlateEvents_SinkHelper tmpSinkHelper = (_DSupPlateEvents_SinkHelper)this.m_aEventSinkHelpers[tmpIndex];
+                        System.Delegate tmpCurrentDelegate = tmpSinkHelper.m_ImageSizeInfoDelegate;
                         // Each helper holds a delegate for just one event, so the null check skips
                         // helpers that belong to other events. Delegate.Equals compares target and
                         // method, so a newly built delegate for the same method and target still
                         // matches.
-                        if ((((tmpCurrentDelegate != null) 
-                                    && tmpCurrentDelegate.Equals(((System.Delegate)(handler)))) 
-                                    == true)) {
+                        if (tmpCurrentDelegate != null && tmpCurrentDelegate.Equals(handler)) {
                             // Only the first matching sink is removed before the break, so a
                             // handler added twice needs two removes. The count read above is stale
                             // after RemoveAt, which is harmless only because the loop breaks right
@@ -111,7 +88,7 @@ namespace SUPPLATELib {
                             // the list is now empty. The last listener leaving releases the
                             // connection point and drops the list, and the next add calls Init
                             // again.
-                            if ((tmpEventSinkCount > 1) == false) {
+                            if (tmpEventSinkCount <= 1) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -132,7 +109,7 @@ namespace SUPPLATELib {
         public void add_DetectInfo(_DSupPlateEvents_DetectInfoEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                if ((this.m_ConnectionPoint == null)) {
+                if (this.m_ConnectionPoint == null) {
                     this.Init();
                 }
                 _DSupPlateEvents_SinkHelper tmpSinkHelper = new _DSupPlateEvents_SinkHelper();
@@ -153,20 +130,15 @@ namespace SUPPLATELib {
         public void remove_DetectInfo(_DSupPlateEvents_DetectInfoEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                if ((this.m_aEventSinkHelpers != null)) {
-                    System.Int32 tmpIndex;
-                    System.Int32 tmpEventSinkCount;
-                    tmpEventSinkCount = m_aEventSinkHelpers.Count;
-                    tmpIndex = 0;
-                    for (; (tmpIndex < tmpEventSinkCount); tmpIndex = (tmpIndex + 1)) {
-                        _DSupPlateEvents_SinkHelper tmpSinkHelper = ((_DSupPlateEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        System.Delegate tmpCurrentDelegate = ((System.Delegate)(tmpSinkHelper.m_DetectInfoDelegate));
-                        if ((((tmpCurrentDelegate != null) 
-                                    && tmpCurrentDelegate.Equals(((System.Delegate)(handler)))) 
-                                    == true)) {
+                if (this.m_aEventSinkHelpers != null) {
+                    int tmpEventSinkCount = m_aEventSinkHelpers.Count;
+                    for (int tmpIndex = 0; tmpIndex < tmpEventSinkCount; tmpIndex++) {
+                        _DSupPlateEvents_SinkHelper tmpSinkHelper = (_DSupPlateEvents_SinkHelper)this.m_aEventSinkHelpers[tmpIndex];
+                        System.Delegate tmpCurrentDelegate = tmpSinkHelper.m_DetectInfoDelegate;
+                        if (tmpCurrentDelegate != null && tmpCurrentDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
                             this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if ((tmpEventSinkCount > 1) == false) {
+                            if (tmpEventSinkCount <= 1) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -187,7 +159,7 @@ namespace SUPPLATELib {
         public void add_AfterRecogPlateEvent(_DSupPlateEvents_AfterRecogPlateEventEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                if ((this.m_ConnectionPoint == null)) {
+                if (this.m_ConnectionPoint == null) {
                     this.Init();
                 }
                 _DSupPlateEvents_SinkHelper tmpSinkHelper = new _DSupPlateEvents_SinkHelper();
@@ -208,20 +180,15 @@ namespace SUPPLATELib {
         public void remove_AfterRecogPlateEvent(_DSupPlateEvents_AfterRecogPlateEventEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                if ((this.m_aEventSinkHelpers != null)) {
-                    System.Int32 tmpIndex;
-                    System.Int32 tmpEventSinkCount;
-                    tmpEventSinkCount = m_aEventSinkHelpers.Count;
-                    tmpIndex = 0;
-                    for (; (tmpIndex < tmpEventSinkCount); tmpIndex = (tmpIndex + 1)) {
-                        _DSupPlateEvents_SinkHelper tmpSinkHelper = ((_DSupPlateEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        System.Delegate tmpCurrentDelegate = ((System.Delegate)(tmpSinkHelper.m_AfterRecogPlateEventDelegate));
-                        if ((((tmpCurrentDelegate != null) 
-                                    && tmpCurrentDelegate.Equals(((System.Delegate)(handler)))) 
-                                    == true)) {
+                if (this.m_aEventSinkHelpers != null) {
+                    int tmpEventSinkCount = m_aEventSinkHelpers.Count;
+                    for (int tmpIndex = 0; tmpIndex < tmpEventSinkCount; tmpIndex++) {
+                        _DSupPlateEvents_SinkHelper tmpSinkHelper = (_DSupPlateEvents_SinkHelper)this.m_aEventSinkHelpers[tmpIndex];
+                        System.Delegate tmpCurrentDelegate = tmpSinkHelper.m_AfterRecogPlateEventDelegate;
+                        if (tmpCurrentDelegate != null && tmpCurrentDelegate.Equals(handler)) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
                             this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if ((tmpEventSinkCount > 1) == false) {
+                            if (tmpEventSinkCount <= 1) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -242,7 +209,7 @@ namespace SUPPLATELib {
         public _DSupPlateEvents_EventProvider(object connectionContainer) {
             // The cast throws InvalidCastException unless the object implements
             // IConnectionPointContainer. Nothing connects until the first add.
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionContainer));
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionContainer;
         }
         
         /// <summary>
