@@ -11,7 +11,7 @@ namespace SUPPLATELib
     /// </summary>
     [ComImport]
     [Guid("9BFF5271-2917-463D-8C77-9FB6D2B597A3")]
-    [TypeLibType((short)34)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("SUPPLATELib._DSupPlateEvents\0\0")]
     public class SupPlateClass : _DSupPlate, SupPlate, _DSupPlateEvents_Event
