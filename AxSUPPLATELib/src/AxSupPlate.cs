@@ -237,13 +237,13 @@ namespace AxSUPPLATELib
         /// The caller supplies nPlateImgW and nPlateImgH, and the buffer starting at
         /// lpPlateImageBuf must hold an image of that size.
         /// </summary>
-        public virtual int GetPlateImage(int nPlateInndex, ref int lpPlateImageBuf, int nPlateImgW, int nPlateImgH)
+        public virtual int GetPlateImage(int nPlateIndex, ref int lpPlateImageBuf, int nPlateImgW, int nPlateImgH)
         {
             if (this.ocx == null)
             {
                 throw new InvalidActiveXStateException("GetPlateImage", ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.GetPlateImage(nPlateInndex, ref lpPlateImageBuf, nPlateImgW, nPlateImgH);
+            return this.ocx.GetPlateImage(nPlateIndex, ref lpPlateImageBuf, nPlateImgW, nPlateImgH);
         }
 
         public virtual int GetFarImage(int nFarImgIndex, ref int lpFarImg)

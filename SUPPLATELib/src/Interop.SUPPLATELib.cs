@@ -68,13 +68,9 @@ namespace SUPPLATELib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(14)]
         int SaveImageFile([MarshalAs(UnmanagedType.BStr)] string strSavePicFile, ref int lpSaveImageBuf, int nSaveImgW, int nSaveImgH);
-        /// <summary>
-        /// nPlateInndex is spelled as it stands. Only the DispId binds the call, so renaming the
-        /// parameter changes nothing on the COM side.
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(15)]
-        int GetPlateImage(int nPlateInndex, ref int lpPlateImageBuf, int nPlateImgW, int nPlateImgH);
+        int GetPlateImage(int nPlateIndex, ref int lpPlateImageBuf, int nPlateImgW, int nPlateImgH);
         /// <summary>
         /// Both sizes come back through the ref parameters. Call this before GetRecogImgBuf so the
         /// buffer can be sized from them.

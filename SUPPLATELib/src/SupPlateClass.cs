@@ -111,13 +111,13 @@ namespace SUPPLATELib
         public virtual extern int SaveImageFile([In, MarshalAs(UnmanagedType.BStr)] string strSavePicFile, [In] ref int lpSaveImageBuf, [In] int nSaveImgW, [In] int nSaveImgH);
         
         /// <summary>
-        /// nPlateInndex chooses which plate of the latest recognition to copy into the caller's
+        /// nPlateIndex chooses which plate of the latest recognition to copy into the caller's
         /// buffer. The buffer size is set by nPlateImgW and nPlateImgH.
         /// </summary>
         [DispId(15)]
         [PreserveSig]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetPlateImage([In] int nPlateInndex, [In] ref int lpPlateImageBuf, [In] int nPlateImgW, [In] int nPlateImgH);
+        public virtual extern int GetPlateImage([In] int nPlateIndex, [In] ref int lpPlateImageBuf, [In] int nPlateImgW, [In] int nPlateImgH);
         /// <summary>
         /// The width and height come back through the two ref arguments. They can be read first to
         /// size the buffer for GetRecogImgBuf.
