@@ -32,20 +32,20 @@ namespace SUPPLATELib
         /// Each handler checks for null before invoking, because the component can fire an event
         /// that has no managed subscriber.
         /// </summary>
-        public void ImageSizeInfo(object a)
+        public void ImageSizeInfo(object imageSize)
         {
             if (m_ImageSizeInfoDelegate != null)
-            { this.m_ImageSizeInfoDelegate(a); return; }
+            { this.m_ImageSizeInfoDelegate(imageSize); }
         }
-        public void DetectInfo(object a)
+        public void DetectInfo(object detectInfo)
         {
             if (m_DetectInfoDelegate != null)
-            { this.m_DetectInfoDelegate(a); return; }
+            { this.m_DetectInfoDelegate(detectInfo); }
         }
-        public void AfterRecogPlateEvent(int a)
+        public void AfterRecogPlateEvent(int nGetPlateCount)
         {
             if (m_AfterRecogPlateEventDelegate != null)
-            { this.m_AfterRecogPlateEventDelegate(a); return; }
+            { this.m_AfterRecogPlateEventDelegate(nGetPlateCount); }
         }
         /// <summary>
         /// Internal, so only code in this assembly can create sinks. Construction always starts
