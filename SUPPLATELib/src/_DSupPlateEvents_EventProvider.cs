@@ -213,7 +213,7 @@ namespace SUPPLATELib {
         }
         
         /// <summary>
-        /// This method IDisposable interface implementation.
+        /// This method is the IDisposable interface implementation.
         /// <see cref="System.IDisposable"/>.
         /// </summary>
         public void Dispose() {
